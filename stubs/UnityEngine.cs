@@ -76,9 +76,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        /// <summary>The key pressed in this frame, by Unity's name ("escape", "c"), or null.</summary>
+        // This frame's key by Unity's name ("escape", "c") and click in pixels from the top left, or null.
         public static string key;
-        /// <summary>A mouse click in this frame, in screen pixels from the top left, or null.</summary>
         public static (float x, float y)? click;
 
         public static bool GetKeyDown(string name) => name == key;
@@ -90,7 +89,7 @@ namespace UnityEngine
         public static GUISkin skin;
         private static Rect group;
 
-        /// <summary>True when this frame's click falls inside the rect, offset by the open group's origin.</summary>
+        // True when this frame's click falls inside the rect, offset by the open group's origin.
         public static bool Button(Rect position, string text)
         {
             if (!(Input.click is (float x, float y))) return false;
