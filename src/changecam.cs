@@ -10,21 +10,20 @@ public class changecam : MonoBehaviour {
 
 	public void Update () 
 	{
-    	// All three checks read the same held key, so each frame they all run in order.
-    	if (CFInput.GetKey(KeyCode.C)) {
+    	// Each press of C moves on one camera: rearCamera1, then driverCamera, then rearCamera.
+    	if (CFInput.GetKeyDown(KeyCode.C) && rearCamera1.camera.enabled) {
             rearCamera1.camera.enabled = false;
 			rearCamera.camera.enabled = false;
 			driverCamera.camera.enabled = true;
     	}
 		
-		if (CFInput.GetKey(KeyCode.C)) {
+		else if (CFInput.GetKeyDown(KeyCode.C) && driverCamera.camera.enabled) {
             rearCamera1.camera.enabled = false;
 			rearCamera.camera.enabled = true;
 			driverCamera.camera.enabled = false;
     	}
 		
-		// This block runs last, so while C is held rearCamera1 stays the only enabled camera.
-		if (CFInput.GetKey(KeyCode.C)) {
+		else if (CFInput.GetKeyDown(KeyCode.C)) {
             rearCamera1.camera.enabled = true;
 			rearCamera.camera.enabled = false;
 			driverCamera.camera.enabled = false;

@@ -4,5 +4,5 @@ using UnityEngine;
 
 public static class CFInput
 {
-    public static bool GetKey(KeyCode key) => Input.GetKey(key);
+    public static bool GetKeyDown(KeyCode key) => Input.GetKeyDown(key.ToString().ToLower());
 }

@@ -76,12 +76,11 @@ namespace UnityEngine
 
     public static class Input
     {
-        // This frame's key by Unity's name ("escape", "c") and click in pixels from the top left, or null.
+        // The key pressed this frame by Unity's name ("escape", "c") and click in pixels from the top left, or null.
         public static string key;
         public static (float x, float y)? click;
 
         public static bool GetKeyDown(string name) => name == key;
-        public static bool GetKey(KeyCode code) => string.Equals(code.ToString(), key, StringComparison.OrdinalIgnoreCase);
     }
 
     public static class GUI

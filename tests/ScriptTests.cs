@@ -88,16 +88,20 @@ public class ScriptTests
     }
 
     [Fact]
-    public void HoldingCLeavesOnlyRearCamera1Enabled()
+    public void EachPressOfCMovesOnOneCamera()
     {
         var cams = new GameObject().AddComponent<changecam>();
         cams.rearCamera1 = new GameObject().AddComponent<Camera>();
         cams.rearCamera = new GameObject().AddComponent<Camera>();
         cams.driverCamera = new GameObject().AddComponent<Camera>();
-        cams.rearCamera1.enabled = false;
-        Frame(cams.Update);
-        Assert.Equal((false, true, true), (cams.rearCamera1.enabled, cams.rearCamera.enabled, cams.driverCamera.enabled));
-        Frame(cams.Update, "c");
-        Assert.Equal((true, false, false), (cams.rearCamera1.enabled, cams.rearCamera.enabled, cams.driverCamera.enabled));
+        (bool, bool, bool) Press(string key)
+        {
+            Frame(cams.Update, key);
+            return (cams.rearCamera1.enabled, cams.rearCamera.enabled, cams.driverCamera.enabled);
+        }
+        Assert.Equal((true, true, true), Press(null));
+        Assert.Equal((false, false, true), Press("c"));
+        Assert.Equal((false, true, false), Press("c"));
+        Assert.Equal((true, false, false), Press("c"));
     }
 }
