@@ -12,11 +12,11 @@ public class Level1_Unlocker : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter( Collider other  )
 	{
-		if( ((UnityEngine.Component)other).gameObject.tag == "Player" )
+		if( other.gameObject.tag == "Player" )
 		{
 			UnityEngine.PlayerPrefs.SetInt( "SavedLevel1", 1 );
             UnityEngine.Debug.Log( "SavedLevel = 1" );
-			yield return new WaitForSeconds( (float)(  0 ) );
+			yield return new WaitForSeconds( 0 );
             UnityEngine.Application.LoadLevel( "Challenge2" );
 		}
 	}

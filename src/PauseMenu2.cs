@@ -58,12 +58,12 @@ public class PauseMenu2 : MonoBehaviour
 		// at 800 wide that is 275.
 		if( pauseEnabled == showGUI )
 		{
-			if( UnityEngine.GUI.Button( new UnityEngine.Rect( (float)(  UnityEngine.Screen.width / 2 - 125 ), (float)(  UnityEngine.Screen.height / 2 - 250 ), (float)(  250 ), (float)(  60 ) ), "More Games" ) )
+			if( UnityEngine.GUI.Button( new UnityEngine.Rect( UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 250, 250, 60 ), "More Games" ) )
 			{
                 UnityEngine.Application.OpenURL( "https://play.google.com/store/apps/developer?id=DraviRia" );
 			}
 
-            if( UnityEngine.GUI.Button( new UnityEngine.Rect( (float)(  UnityEngine.Screen.width / 2 - 125 ), (float)(  UnityEngine.Screen.height / 2 - 100 ), (float)(  250 ), (float)(  50 ) ), "MainMenu" ) )
+            if( UnityEngine.GUI.Button( new UnityEngine.Rect( UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 100, 250, 50 ), "MainMenu" ) )
 			{
                 UnityEngine.Application.LoadLevel( "MainMenu" );
 			}
@@ -73,7 +73,7 @@ public class PauseMenu2 : MonoBehaviour
 				UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=com.DraviRia.Driving3DSimulator");
 			}
 			
-			if( UnityEngine.GUI.Button( new UnityEngine.Rect( (float)(  UnityEngine.Screen.width / 2 - 125 ), (float)(  UnityEngine.Screen.height / 2 - 40 ), (float)(  250 ), (float)(  50 ) ), "Quit Game" ) )
+			if( UnityEngine.GUI.Button( new UnityEngine.Rect( UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 40, 250, 50 ), "Quit Game" ) )
 			{
                 UnityEngine.Application.Quit();
 			}
