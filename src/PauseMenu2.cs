@@ -22,11 +22,10 @@ public class PauseMenu2 : MonoBehaviour
 	}
 	
 	public virtual void  Update (){
-		bool showGUI = true;
         if( UnityEngine.Input.GetKeyDown( "escape" ) )
 		{
-			// showGUI is always true, so Escape simply toggles between paused and running.
-			if( pauseEnabled == showGUI )
+			// Escape toggles between paused and running.
+			if( pauseEnabled )
 			{
 				pauseEnabled = false;
                 UnityEngine.Time.timeScale = (float)(  1 );
@@ -49,14 +48,13 @@ public class PauseMenu2 : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		bool showGUI = true;
         UnityEngine.GUI.skin = mySkin;
         UnityEngine.GUI.skin.box.font = pauseMenuFont;
         UnityEngine.GUI.skin.button.font = pauseMenuFont;
 		
 		// Buttons are drawn only while paused. Each is 250 wide, so x = width/2 - 125 centres it;
 		// at 800 wide that is 275.
-		if( pauseEnabled == showGUI )
+		if( pauseEnabled )
 		{
 			if( UnityEngine.GUI.Button( new UnityEngine.Rect( UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 250, 250, 60 ), "More Games" ) )
 			{
