@@ -16,7 +16,7 @@ public class Level1_Unlocker : MonoBehaviour
 		{
 			UnityEngine.PlayerPrefs.SetInt( "SavedLevel1", 1 );
             UnityEngine.Debug.Log( "SavedLevel = 1" );
-			yield return new WaitForSeconds( 0 );
+			yield return new WaitForSeconds( (float)(  0 ) );
             UnityEngine.Application.LoadLevel( "Challenge2" );
 		}
 	}
